@@ -47,11 +47,11 @@ public class LoadRevista : MonoBehaviour
         {
             if (CharacterInit.Personaje.Caracter[CharacterInit.CC].IDR[16] != 0)
             {
-                BFiltre.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/butoane&co/btnFiltreOn");
+                BCoperta.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/butoane&co/btnFrameRevistaOn");
             }
             else
             {
-                BFiltre.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/butoane&co/btnFiltreOff");
+                BCoperta.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/butoane&co/btnFrameRevistaOff");
             }
         }
     }
@@ -131,11 +131,11 @@ public class LoadRevista : MonoBehaviour
         {
             if (CharacterInit.Personaje.Caracter[CharacterInit.CC].IDR[19] != 0)
             {
-                BCoperta.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/butoane&co/btnFrameRevistaOn");
+                BFiltre.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/butoane&co/btnFiltreOn");
             }
             else
             {
-                BCoperta.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/butoane&co/btnFrameRevistaOff");
+                BFiltre.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/butoane&co/btnFiltreOff");
             }
         }
     }

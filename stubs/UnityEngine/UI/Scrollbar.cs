@@ -1,0 +1,13 @@
+// Stand-in for the Unity engine, not the engine: only what the game's scripts call.
+namespace UnityEngine.UI
+{
+    public class Scrollbar : Behaviour
+    {
+        public float value { get; set; }
+
+        public override string ToString()
+        {
+            return "Scrollbar " + value;
+        }
+    }
+}

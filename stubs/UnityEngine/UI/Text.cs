@@ -1,0 +1,13 @@
+// Stand-in for the Unity engine, not the engine: only what the game's scripts call.
+namespace UnityEngine.UI
+{
+    public class Text : Behaviour
+    {
+        public string text { get; set; } = "";
+
+        public override string ToString()
+        {
+            return "Text \"" + text + "\"";
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Unity engine, not the engine: only what the game's scripts call.
+namespace UnityEngine.UI
+{
+    public class ToggleGroup : Behaviour
+    {
+    }
+}

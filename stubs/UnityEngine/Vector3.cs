@@ -1,0 +1,15 @@
+// Stand-in for the Unity engine, not the engine: only what the game's scripts call.
+namespace UnityEngine
+{
+    public struct Vector3
+    {
+        public float x, y, z;
+
+        public Vector3(float x, float y, float z)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+    }
+}
