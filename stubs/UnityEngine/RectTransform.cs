@@ -18,6 +18,9 @@ namespace UnityEngine
 
         public override string ToString()
         {
+            // Left out at the origin with scale 1, as most objects are.
+            if (localPosition.x == 0 && localPosition.y == 0 && localScale.x == 1 && localScale.y == 1)
+                return "";
             return "at (" + localPosition.x + ", " + localPosition.y + "), scale (" + localScale.x + ", " + localScale.y + ")";
         }
     }
