@@ -8,11 +8,7 @@ namespace UnityEngine
         internal readonly List<Transform> children = new List<Transform>();
         private Transform parentTransform;
 
-        public Transform parent
-        {
-            get { return parentTransform; }
-            set { SetParent(value); }
-        }
+        public Transform parent => parentTransform;
 
         public int childCount => children.Count;
 
