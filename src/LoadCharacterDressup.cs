@@ -469,7 +469,7 @@ public class LoadCharacterDressup : MonoBehaviour
         // An empty hair column falls back to that character's default hair, the same as LoadAll.
         if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 1] != 0)
         {
-            gameObject.transform.GetChild(9).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coafuri/E-coafura" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 1], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(9).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coafuri/E-coafura" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 1], typeof(Sprite)) as Sprite;
         }
         else
             gameObject.transform.GetChild(9).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coafuri/pers" + (CC + 1) + "-coafura0", typeof(Sprite)) as Sprite;
@@ -478,27 +478,27 @@ public class LoadCharacterDressup : MonoBehaviour
         // pick the same garment when several are set.
         if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 2] != 0)
         {
-            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/rochii/E-rochie" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 2], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/rochii/E-rochie" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 2], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(4).GetComponent<Image>().enabled = true;
         }
         else if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 16] != 0)
         {
-            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/Rochite/E-rochita" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 16], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/Rochite/E-rochita" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 16], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(4).GetComponent<Image>().enabled = true;
         }
         else if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 4] != 0)
         {
-            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/fuste/E-fusta" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 4], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/fuste/E-fusta" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 4], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(4).GetComponent<Image>().enabled = true;
         }
         else if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 5] != 0)
         {
-            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantaloni/E-pantaloni" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 5], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantaloni/E-pantaloni" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 5], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(4).GetComponent<Image>().enabled = true;
         }
         else if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 6] != 0)
         {
-            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantalonasi/E-pantalonasi" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 6], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(4).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantalonasi/E-pantalonasi" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 6], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(4).GetComponent<Image>().enabled = true;
         }
         else
@@ -508,7 +508,7 @@ public class LoadCharacterDressup : MonoBehaviour
 
         if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 3] != 0)
         {
-            gameObject.transform.GetChild(5).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/bluze/E-bluza" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 3], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(5).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/bluze/E-bluza" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 3], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(5).GetComponent<Image>().enabled = true;
         }
         else
@@ -518,7 +518,7 @@ public class LoadCharacterDressup : MonoBehaviour
 
         if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 7] != 0)
         {
-            gameObject.transform.GetChild(2).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/colanti/E-colanti" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 7], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(2).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/colanti/E-colanti" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 7], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(2).GetComponent<Image>().enabled = true;
         }
         else
@@ -526,9 +526,9 @@ public class LoadCharacterDressup : MonoBehaviour
             gameObject.transform.GetChild(2).GetComponent<Image>().enabled = false;
         }
 
-        if (CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 8] != 0)
+        if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 8] != 0)
         {
-            gameObject.transform.GetChild(3).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantofi/E-pantofi" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 8], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(3).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantofi/E-pantofi" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 8], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(3).GetComponent<Image>().enabled = true;
         }
         else
@@ -536,9 +536,9 @@ public class LoadCharacterDressup : MonoBehaviour
             gameObject.transform.GetChild(3).GetComponent<Image>().enabled = false;
         }
 
-        if (CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 9] != 0)
+        if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 9] != 0)
         {
-            gameObject.transform.GetChild(7).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/posete/E-poseta" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 9], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(7).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/posete/E-poseta" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 9], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(7).GetComponent<Image>().enabled = true;
         }
         else
@@ -546,9 +546,9 @@ public class LoadCharacterDressup : MonoBehaviour
             gameObject.transform.GetChild(7).GetComponent<Image>().enabled = false;
         }
 
-        if (CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 10] != 0)
+        if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 10] != 0)
         {
-            gameObject.transform.GetChild(8).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coliere/E-colier" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 10], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(8).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coliere/E-colier" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 10], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(8).GetComponent<Image>().enabled = true;
         }
         else
@@ -556,9 +556,9 @@ public class LoadCharacterDressup : MonoBehaviour
             gameObject.transform.GetChild(8).GetComponent<Image>().enabled = false;
         }
 
-        if (CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 11] != 0)
+        if (CharacterInit.Personaje.Caracter[CC].IDP[Nr, 11] != 0)
         {
-            gameObject.transform.GetChild(10).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coronite/E-coronita" + CharacterInit.Personaje.Caracter[CharacterInit.CC].IDP[Nr, 11], typeof(Sprite)) as Sprite;
+            gameObject.transform.GetChild(10).GetComponent<Image>().sprite = Resources.Load("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coronite/E-coronita" + CharacterInit.Personaje.Caracter[CC].IDP[Nr, 11], typeof(Sprite)) as Sprite;
             gameObject.transform.GetChild(10).GetComponent<Image>().enabled = true;
         }
         else

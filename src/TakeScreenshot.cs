@@ -33,6 +33,11 @@ public class TakeScreenshot : MonoBehaviour
         CaptureAndSaveEventListener.onScreenShotInvoker += OnScreenShot;
     }
 
+    void OnDestroy()
+    {
+        CaptureAndSaveEventListener.onScreenShotInvoker -= OnScreenShot;
+    }
+
 
     private void TakeScreenshotC()
     {
@@ -79,13 +84,14 @@ public class TakeScreenshot : MonoBehaviour
         BannerAddControl.HideBanner2();
 
         yield return new WaitForSeconds(0.1f);
-        // The request callbacks are empty, so the recheck after the short wait alone decides
-        // whether to save.
+        // The permission is checked again once the user has answered the request.
         if (!UniAndroidPermission.IsPermitted(AndroidPermission.WRITE_EXTERNAL_STORAGE))
         {
+            bool answered = false;
             UniAndroidPermission.RequestPermission(AndroidPermission.WRITE_EXTERNAL_STORAGE,
-                () => { }, () => { });
-            yield return new WaitForSeconds(0.1f);
+                () => { answered = true; }, () => { answered = true; });
+            while (!answered)
+                yield return new WaitForSeconds(0.1f);
         }
 
         if (UniAndroidPermission.IsPermitted(AndroidPermission.WRITE_EXTERNAL_STORAGE))

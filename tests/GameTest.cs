@@ -30,6 +30,7 @@ public abstract class GameTest : IDisposable
         CharacterInit.Personaje = new Personaje();
         GeneralManager.NrClickuri = 0;
         GeneralManager.SoundVolume = 1;
+        UniAndroidPermission.Revoke();
     }
 
     public void Dispose()

@@ -151,6 +151,11 @@ public class JobTests : GameTest
         Assert.False(Get<Image>("Rama").enabled);
         Assert.Equal("Sprites/butoane&co/btnFrameRevistaOff", Sprite("BtnRama"));
         Assert.Equal("Sprites/butoane&co/btnFiltreOn", Sprite("BtnFiltru"));
+
+        // Another character's photo is drawn from her own rows.
+        CharacterInit.Personaje.Caracter[1].IDP[2, 16] = 5;
+        Get<LoadCharacterDressup>("CopertaPersonaj").LoadAllSelected(2, 1);
+        Assert.Equal(Dressup + "Rochite/E-rochita5", Sprite("CopertaPersonaj4"));
     }
 
     [Fact]
@@ -236,12 +241,17 @@ public class JobTests : GameTest
     public void AScreenshotLandsInTheGalleryAndTheInterfaceComesBack()
     {
         Open("Podium");
+        // The player takes a second to allow saving in the permission dialog.
+        UniAndroidPermission.AnswerLater = true;
         Tap("Screenshot");
         Assert.False(Get<Image>("BtnPereti").enabled);
         Assert.Null(Find("Orientare"));
         Wait(0.5f);
         Assert.True(Get<Image>("BtnPereti").enabled);
         Assert.NotNull(Find("Orientare"));
+        Wait(1);
+        UniAndroidPermission.Answer();
+        Wait(0.2f);
         Assert.NotNull(Find("Blitz"));
         byte[] png = File.ReadAllBytes(Path.Combine(Saves, "Gallery", "Screenshot1.png"));
         Assert.Equal(new byte[] { 137, 80, 78, 71 }, png[..4]);

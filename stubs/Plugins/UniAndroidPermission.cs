@@ -1,4 +1,4 @@
-// Stand-in for the device's permissions, not a device: nothing is granted at first, and a request is allowed at once.
+// Stand-in for the device's permissions, not a device: nothing is granted at first, and a request is allowed at once unless a test holds the dialog open.
 using System;
 using System.Collections.Generic;
 
@@ -11,9 +11,33 @@ public static class UniAndroidPermission
         return granted.Contains(permission);
     }
 
+    /// <summary>
+    /// Set by a test to keep the system dialog open: a request then waits for Answer.
+    /// </summary>
+    public static bool AnswerLater;
+    private static Action answer;
+
     public static void RequestPermission(AndroidPermission permission, Action onAllow, Action onDeny)
     {
-        granted.Add(permission);
-        onAllow();
+        answer = () => { granted.Add(permission); onAllow(); };
+        if (!AnswerLater)
+            Answer();
+    }
+
+    /// <summary>
+    /// The user allows the request that waits.
+    /// </summary>
+    public static void Answer()
+    {
+        answer();
+    }
+
+    /// <summary>
+    /// Takes every permission back, as on a fresh install.
+    /// </summary>
+    public static void Revoke()
+    {
+        granted.Clear();
+        AnswerLater = false;
     }
 }

@@ -92,6 +92,11 @@ namespace UnityEngine
         {
             destroyed = true;
             all.Remove(this);
+            foreach (MonoBehaviour script in GetComponents<MonoBehaviour>())
+            {
+                if (script.awoken)
+                    PlayerLoop.Send(script, "OnDestroy");
+            }
         }
 
         private void Attach(Component component)

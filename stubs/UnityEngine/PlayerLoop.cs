@@ -92,7 +92,7 @@ namespace UnityEngine
             return GameObject.all.Where(obj => obj.activeInHierarchy).SelectMany(obj => obj.GetComponents<MonoBehaviour>()).ToList();
         }
 
-        private static void Send(MonoBehaviour script, string message)
+        internal static void Send(MonoBehaviour script, string message)
         {
             MethodInfo method = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
             if (method != null)
