@@ -5,17 +5,17 @@ using System.Collections.Generic;
 public static class UniAndroidPermission
 {
     private static readonly HashSet<AndroidPermission> granted = new HashSet<AndroidPermission>();
-
-    public static bool IsPermitted(AndroidPermission permission)
-    {
-        return granted.Contains(permission);
-    }
+    private static Action answer;
 
     /// <summary>
     /// Set by a test to keep the system dialog open: a request then waits for Answer.
     /// </summary>
     public static bool AnswerLater;
-    private static Action answer;
+
+    public static bool IsPermitted(AndroidPermission permission)
+    {
+        return granted.Contains(permission);
+    }
 
     public static void RequestPermission(AndroidPermission permission, Action onAllow, Action onDeny)
     {
