@@ -8,12 +8,12 @@ public class TakeScreenshot : MonoBehaviour
     public GameObject CameraFlash;
     private static AndroidJavaObject _activity = null;
     private const string MediaStoreImagesMediaClass = "android.provider.MediaStore$Images$Media";
-    private bool[] SH;
+    private bool[] specialHideActive;
     public GameObject[] hiders = new GameObject[5];
     public GameObject[] specialHide = new GameObject[2];
     public GameObject[] GameObjectHide = new GameObject[2];
     public bool Metod1;
-    private static Texture2D texture1;
+    private static Texture2D screenshot;
     private CaptureAndSave snapShot;
 
     void Update()
@@ -22,9 +22,8 @@ public class TakeScreenshot : MonoBehaviour
 
     void Start()
     {
-        // SH remembers which specialHide objects were active, so only those are shown again after
-        // the capture.
-        SH = new bool[specialHide.Length];
+        // Only the specialHide objects that were active are shown again after the capture.
+        specialHideActive = new bool[specialHide.Length];
 
         snapShot = FindObjectOfType<CaptureAndSave>();
         gameObject.GetComponent<Button>().onClick.AddListener(TakeScreenshotC);
@@ -53,11 +52,11 @@ public class TakeScreenshot : MonoBehaviour
         {
             if (specialHide[i].gameObject.activeSelf)
             {
-                SH[i] = true;
+                specialHideActive[i] = true;
             }
             else
             {
-                SH[i] = false;
+                specialHideActive[i] = false;
             }
             specialHide[i].SetActive(false);
         }
@@ -71,15 +70,15 @@ public class TakeScreenshot : MonoBehaviour
 
     private void OnScreenShot(Texture2D tex2D)
     {
-        texture1 = tex2D;
+        screenshot = tex2D;
     }
 
     public void SaveTextureToGallery()
     {
-        StartCoroutine(STG());
+        StartCoroutine(SaveToGallery());
     }
 
-    IEnumerator STG()
+    IEnumerator SaveToGallery()
     {
         BannerAddControl.HideBanner2();
 
@@ -100,8 +99,8 @@ public class TakeScreenshot : MonoBehaviour
             gameObject.GetComponent<AudioSource>().Play();
             CameraFlash.SetActive(true);
             CameraFlash.GetComponent<Animator>().Play("Flash");
-            // texture1 is static and holds whatever the last screenshot event delivered.
-            snapShot.SaveTextureToGallery(texture1);
+            // The field is static and holds whatever the last screenshot event delivered.
+            snapShot.SaveTextureToGallery(screenshot);
         }
         else
         {
@@ -131,7 +130,7 @@ public class TakeScreenshot : MonoBehaviour
         }
         for (int i = 0; i < specialHide.Length; i++)
         {
-            if (SH[i])
+            if (specialHideActive[i])
             {
                 specialHide[i].SetActive(true);
             }
