@@ -141,162 +141,162 @@ public class LoadReviste : MonoBehaviour
     }
 
     /// <summary>
-    /// Rebuilds a cover from Nre.Vec. Vec[0] == 2 mirrors the character, and Vec[20] picks the
+    /// Rebuilds a cover from Revista.Vec. Vec[0] == 2 mirrors the character, and Vec[20] picks the
     /// body. Walls, floor and lights (Vec 12 to 14) always load, even at 0; the other slots are
     /// hidden at 0.
     /// </summary>
-    private void ShowRevista(Serilizer2 Nre)
+    private void ShowRevista(Serilizer2 Revista)
     {
-        if (Nre.Vec[0] == 2)
+        if (Revista.Vec[0] == 2)
             Personaj.transform.localScale = new Vector3(-1, Personaj.transform.localScale.y, 1);
         else
             Personaj.transform.localScale = new Vector3(1, Personaj.transform.localScale.y, 1);
 
         // Vec[20] is zero-based while the sprite names are one-based; for example, Vec[20] = 0
         // loads "pers1" and "pers1_mana". Child indexes 0 and 6 must stay fixed.
-        Personaj.transform.GetChild(0).GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pers" + (Nre.Vec[20] + 1));
-        Personaj.transform.GetChild(6).GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pers" + (Nre.Vec[20] + 1) + "_mana");
+        Personaj.transform.GetChild(0).GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pers" + (Revista.Vec[20] + 1));
+        Personaj.transform.GetChild(6).GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pers" + (Revista.Vec[20] + 1) + "_mana");
 
         // A hair value of 0 falls back to the chosen character's default hair, "persN-coafura0",
         // instead of hiding the slot.
-        if (Nre.Vec[1] != 0)
-            Imagini[0].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coafuri/E-coafura" + (Nre.Vec[1]));
+        if (Revista.Vec[1] != 0)
+            Imagini[0].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coafuri/E-coafura" + (Revista.Vec[1]));
         else
-            Imagini[0].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coafuri/pers" + (Nre.Vec[20] + 1) + "-coafura0");
+            Imagini[0].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coafuri/pers" + (Revista.Vec[20] + 1) + "-coafura0");
 
         // Imagini[1] shows only one garment: the first nonzero of Vec 2, 21, 4, 5, 6, checked in
         // that order.
-        if (Nre.Vec[2] != 0)
+        if (Revista.Vec[2] != 0)
         {
-            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/rochii/E-rochie" + (Nre.Vec[2]));
+            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/rochii/E-rochie" + (Revista.Vec[2]));
             Imagini[1].enabled = true;
         }
-        else if (Nre.Vec[21] != 0)
+        else if (Revista.Vec[21] != 0)
         {
-            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/Rochite/E-rochita" + (Nre.Vec[21]));
+            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/Rochite/E-rochita" + (Revista.Vec[21]));
             Imagini[1].enabled = true;
         }
-        else if (Nre.Vec[4] != 0)
+        else if (Revista.Vec[4] != 0)
         {
-            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/fuste/E-fusta" + (Nre.Vec[4]));
+            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/fuste/E-fusta" + (Revista.Vec[4]));
             Imagini[1].enabled = true;
         }
-        else if (Nre.Vec[5] != 0)
+        else if (Revista.Vec[5] != 0)
         {
-            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantaloni/E-pantaloni" + (Nre.Vec[5]));
+            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantaloni/E-pantaloni" + (Revista.Vec[5]));
             Imagini[1].enabled = true;
         }
-        else if (Nre.Vec[6] != 0)
+        else if (Revista.Vec[6] != 0)
         {
-            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantalonasi/E-pantalonasi" + (Nre.Vec[6]));
+            Imagini[1].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantalonasi/E-pantalonasi" + (Revista.Vec[6]));
             Imagini[1].enabled = true;
         }
         else
             Imagini[1].enabled = false;
 
         //Bluza
-        if (Nre.Vec[3] != 0)
+        if (Revista.Vec[3] != 0)
         {
-            Imagini[2].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/bluze/E-bluza" + (Nre.Vec[3]));
+            Imagini[2].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/bluze/E-bluza" + (Revista.Vec[3]));
             Imagini[2].enabled = true;
         }
         else
             Imagini[2].enabled = false;
 
-        if (Nre.Vec[7] != 0)
+        if (Revista.Vec[7] != 0)
         {
-            Imagini[3].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/colanti/E-colanti" + (Nre.Vec[7]));
+            Imagini[3].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/colanti/E-colanti" + (Revista.Vec[7]));
             Imagini[3].enabled = true;
         }
         else
             Imagini[3].enabled = false;
 
         //Pantofi
-        if (Nre.Vec[8] != 0)
+        if (Revista.Vec[8] != 0)
         {
-            Imagini[4].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantofi/E-pantofi" + (Nre.Vec[8]));
+            Imagini[4].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/pantofi/E-pantofi" + (Revista.Vec[8]));
             Imagini[4].enabled = true;
         }
         else
             Imagini[4].enabled = false;
 
         //Poseta
-        if (Nre.Vec[9] != 0)
+        if (Revista.Vec[9] != 0)
         {
-            Imagini[5].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/posete/E-poseta" + (Nre.Vec[9]));
+            Imagini[5].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/posete/E-poseta" + (Revista.Vec[9]));
             Imagini[5].enabled = true;
         }
         else
             Imagini[5].enabled = false;
 
         //Colier
-        if (Nre.Vec[10] != 0)
+        if (Revista.Vec[10] != 0)
         {
-            Imagini[6].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coliere/E-colier" + (Nre.Vec[10]));
+            Imagini[6].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coliere/E-colier" + (Revista.Vec[10]));
             Imagini[6].enabled = true;
         }
         else
             Imagini[6].enabled = false;
 
         //Coronita
-        if (Nre.Vec[11] != 0)
+        if (Revista.Vec[11] != 0)
         {
-            Imagini[7].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coronite/E-coronita" + (Nre.Vec[11]));
+            Imagini[7].sprite = Resources.Load<Sprite>("Sprites/ELEMENTE JOC/ELEMENTE_DRESSUP/coronite/E-coronita" + (Revista.Vec[11]));
             Imagini[7].enabled = true;
         }
         else
             Imagini[7].enabled = false;
 
         //PerteDecorat
-        Imagini[8].sprite = Resources.Load<Sprite>("Sprites/decorat/pereti/pereti" + (Nre.Vec[12]));
+        Imagini[8].sprite = Resources.Load<Sprite>("Sprites/decorat/pereti/pereti" + (Revista.Vec[12]));
 
         //PodeaDecorat
-        Imagini[9].sprite = Resources.Load<Sprite>("Sprites/decorat/podele/podea" + (Nre.Vec[13]));
+        Imagini[9].sprite = Resources.Load<Sprite>("Sprites/decorat/podele/podea" + (Revista.Vec[13]));
 
         //LumineDecorat
-        Imagini[10].sprite = Resources.Load<Sprite>("Sprites/decorat/lumini/lumini" + (Nre.Vec[14]));
+        Imagini[10].sprite = Resources.Load<Sprite>("Sprites/decorat/lumini/lumini" + (Revista.Vec[14]));
 
         //ConfettiDecorat
-        if (Nre.Vec[15] > 0)
+        if (Revista.Vec[15] > 0)
         {
-            Imagini[11].sprite = Resources.Load<Sprite>("Sprites/decorat/confetti/confetti" + (Nre.Vec[15]));
+            Imagini[11].sprite = Resources.Load<Sprite>("Sprites/decorat/confetti/confetti" + (Revista.Vec[15]));
             Imagini[11].enabled = true;
         }
         else
             Imagini[11].enabled = false;
 
         //RamaDecorat
-        if (Nre.Vec[16] != 0)
+        if (Revista.Vec[16] != 0)
         {
             Imagini[12].enabled = true;
-            Imagini[12].sprite = Resources.Load<Sprite>("Sprites/revista/rame/ramaRevista" + (Nre.Vec[16]));
+            Imagini[12].sprite = Resources.Load<Sprite>("Sprites/revista/rame/ramaRevista" + (Revista.Vec[16]));
         }
         else
             Imagini[12].enabled = false;
 
         //TitlDecorat
-        if (Nre.Vec[17] != 0)
+        if (Revista.Vec[17] != 0)
         {
             // Title, subtitle and filter fill Imagini 15, 14 and 13, the reverse of their Vec
             // order 17, 18, 19.
             Imagini[15].enabled = true;
-            Imagini[15].sprite = Resources.Load<Sprite>("Sprites/revista/titluri/titlu" + (Nre.Vec[17]));
+            Imagini[15].sprite = Resources.Load<Sprite>("Sprites/revista/titluri/titlu" + (Revista.Vec[17]));
         }
         else
             Imagini[15].enabled = false;
 
-        if (Nre.Vec[18] != 0)
+        if (Revista.Vec[18] != 0)
         {
             Imagini[14].enabled = true;
-            Imagini[14].sprite = Resources.Load<Sprite>("Sprites/revista/subtitlu/subtitlu" + (Nre.Vec[18]));
+            Imagini[14].sprite = Resources.Load<Sprite>("Sprites/revista/subtitlu/subtitlu" + (Revista.Vec[18]));
         }
         else
             Imagini[14].enabled = false;
 
-        if (Nre.Vec[19] != 0)
+        if (Revista.Vec[19] != 0)
         {
             Imagini[13].enabled = true;
-            Imagini[13].sprite = Resources.Load<Sprite>("Sprites/revista/filtre/filtru" + (Nre.Vec[19]));
+            Imagini[13].sprite = Resources.Load<Sprite>("Sprites/revista/filtre/filtru" + (Revista.Vec[19]));
         }
         else
             Imagini[13].enabled = false;

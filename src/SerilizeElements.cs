@@ -30,7 +30,7 @@ public class Serilizer3
 public class SerilizeElements : MonoBehaviour
 {
     private static string DataPath;
-    private static string DataPath2;
+    private static string CharacterDataPath;
 
     public Serilizer Seriz = new Serilizer();
 
@@ -39,7 +39,7 @@ public class SerilizeElements : MonoBehaviour
     void Start()
     {
         DataPath = Path.Combine(Application.persistentDataPath, "Saves.json");
-        DataPath2 = Path.Combine(Application.persistentDataPath, "SavesCharacter.json");
+        CharacterDataPath = Path.Combine(Application.persistentDataPath, "SavesCharacter.json");
     }
 
     /// <summary>
@@ -84,7 +84,7 @@ public class SerilizeElements : MonoBehaviour
     public static void SaveCharacter()
     {
         string json = string.Empty;
-        DataPath2 = Path.Combine(Application.persistentDataPath, "SavesCharacter.json");
+        CharacterDataPath = Path.Combine(Application.persistentDataPath, "SavesCharacter.json");
 
         Serilizer3 Ser = new Serilizer3();
         for (int i = 0; i < 17; i++)
@@ -102,9 +102,9 @@ public class SerilizeElements : MonoBehaviour
 
 
         json = JsonUtility.ToJson(Ser);
-        StreamWriter Sr = File.CreateText(DataPath2);
+        StreamWriter Sr = File.CreateText(CharacterDataPath);
         Sr.Close();
-        File.WriteAllText(DataPath2, json);
+        File.WriteAllText(CharacterDataPath, json);
     }
 
     /// <summary>
@@ -113,12 +113,12 @@ public class SerilizeElements : MonoBehaviour
     public static void LoadChar()
     {
         string json = string.Empty;
-        DataPath2 = Path.Combine(Application.persistentDataPath, "SavesCharacter.json");
+        CharacterDataPath = Path.Combine(Application.persistentDataPath, "SavesCharacter.json");
 
         Serilizer3 Ser = new Serilizer3();
         try
         {
-            json = File.ReadAllText(DataPath2);
+            json = File.ReadAllText(CharacterDataPath);
             if (json == string.Empty)
             {
                 return;
