@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The rules and error paths that the jobs rest on.
+/// The rules and error paths that the gameplay rests on.
 /// </summary>
 public class RuleTests : GameTest
 {

@@ -5,9 +5,9 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of the game, through the scenes as the player meets them.
+/// One test for each thing the player does, through the scenes as the player meets them.
 /// </summary>
-public class JobTests : GameTest
+public class GameplayTests : GameTest
 {
     [Fact]
     public void ChoosingACharacterMakesItCurrent()
